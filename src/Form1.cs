@@ -72,7 +72,7 @@ namespace ForgetMedicine
             // WebException out of the constructor.
             if(!System.IO.File.Exists("syukujitsu.csv"))
             {
-                string Url = "https://www8.cao.go.jp/chosei/shukujitsu/syukujitsu.csv";
+                string Url = System.Configuration.ConfigurationManager.AppSettings["HolidayUrl"];
                 string FilePath = "syukujitsu.csv";
 
                 using (WebClient wc = new WebClient())
@@ -3285,7 +3285,7 @@ namespace ForgetMedicine
         {
             // Overwrites syukujitsu.csv. The grid keeps its old holiday colours until LoadTwoWeeks
             // next runs. A network failure surfaces as a WebException.
-            string Url = "https://www8.cao.go.jp/chosei/shukujitsu/syukujitsu.csv";
+            string Url = System.Configuration.ConfigurationManager.AppSettings["HolidayUrl"];
             string FilePath = "syukujitsu.csv";
 
             using (WebClient wc = new WebClient())
