@@ -433,6 +433,7 @@ namespace ForgetMedicine
                 // NumericUpDown.Value throws ArgumentOutOfRangeException when the total lies
                 // outside the control's Minimum and Maximum.
                 settings.medicineNumericUpDown.Value = totalQuantity;
+                endDayLabel.Text = settings.endDayLabel.Text;
                 elem.Value = totalQuantity.ToString();
 
             }
