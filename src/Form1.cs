@@ -3583,7 +3583,7 @@ namespace ForgetMedicine
 
                 }
 
-                if (nowWeek == 1)
+                if (nowWeek != 1)
                 {
                     foreach (XElement elem in saveXml.Elements("TotalQuantity"))
                     {
