@@ -38,7 +38,8 @@ namespace ForgetMedicine.Tests
             File.Copy(Path.Combine(Bin, "Settings.xml"), Path.Combine(dir, "Settings.xml"));
             if (holidays)
             {
-                WriteHolidays(dir);
+                string line = Monday.AddDays(9).ToString("yyyy/M/d", CultureInfo.InvariantCulture) + ",休日";
+                File.WriteAllText(Path.Combine(dir, "syukujitsu.csv"), "国民の祝日・休日月日,国民の祝日・休日名称\r\n" + line + "\r\n", Encoding.GetEncoding("Shift_JIS"));
             }
             Directory.SetCurrentDirectory(dir);
             Edit(edit ?? (x => { }));
@@ -51,12 +52,6 @@ namespace ForgetMedicine.Tests
             XElement xml = XElement.Load("Settings.xml");
             edit(xml);
             xml.Save("Settings.xml");
-        }
-
-        public static void WriteHolidays(string dir)
-        {
-            string line = Monday.AddDays(9).ToString("yyyy/M/d", CultureInfo.InvariantCulture) + ",休日";
-            File.WriteAllText(Path.Combine(dir, "syukujitsu.csv"), "国民の祝日・休日月日,国民の祝日・休日名称\r\n" + line + "\r\n", Encoding.GetEncoding("Shift_JIS"));
         }
 
         public static string Saved(string name) => XElement.Load("Settings.xml").Element(name).Value;
