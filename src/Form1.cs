@@ -406,18 +406,21 @@ namespace ForgetMedicine
                 }
 
 
-                // Tuesday to Saturday (getWeek 2 to 6) always take this branch; Sunday and Monday
-                // take it only when MondayProcess set sundayCheck. getWeek is the day last clicked
-                // in the grid, not necessarily today. WeekAllcheck reads Settings.xml from disk,
-                // so it does not see the Monday clear or the 2 markers made earlier in this call,
+                // Taken only by the call that moved CompDate on (result above 0), so a day is added
+                // back once and not again at each refresh or later start of the same day. Tuesday
+                // to Saturday (getWeek 2 to 6) always take this branch; Sunday and Monday take it
+                // only when MondayProcess set sundayCheck. getWeek is the day last clicked in the
+                // grid, not necessarily today. WeekAllcheck reads Settings.xml from disk, so it
+                // does not see the Monday clear or the 2 markers made earlier in this call,
                 // because they are not saved yet.
-                if (getWeek > 1 || sundayCheck == true)
+                if (result > 0 && (getWeek > 1 || sundayCheck == true))
                 {
-                    bool weekResult = WeekAllcheck(getWeek);
+                    bool weekResult = WeekAllcheck(getWeek - 1);
 
                     if (weekResult == true)
                     {
-                        // A day whose three slots are all still 0 adds one day back to the total.
+                        // The day before getWeek has all three slots still 0, so its day goes
+                        // back to the total.
                         totalQuantity = totalQuantity + 1;
 
                     }

@@ -17,7 +17,7 @@ namespace ForgetMedicine.Tests
         [Fact]
         public void SavedNamesAndSupplyShowInTheMainWindow()
         {
-            Fixture.NewDir(StartTests.TickToday);
+            Fixture.NewDir();
             var form = new Form1();
             string shownName = null;
 
@@ -30,7 +30,7 @@ namespace ForgetMedicine.Tests
             });
 
             Assert.Equal("昼の薬", shownName);
-            Assert.Equal("☑胃薬\r\n□昼の薬\r\n□夕の薬", Fixture.Field<DataGridView>(form, "dataGridView1")[Fixture.TodayIndex, 2].Value);
+            Assert.Equal("□胃薬\r\n□昼の薬\r\n□夕の薬", Fixture.Field<DataGridView>(form, "dataGridView1")[Fixture.TodayIndex, 2].Value);
             Assert.Equal("5", form.quantityLabel.Text);
             Assert.Equal(Fixture.Today.AddDays(5).ToString("M月d日"), form.endDayLabel.Text);
         }
@@ -38,7 +38,7 @@ namespace ForgetMedicine.Tests
         [Fact]
         public void CancelLeavesSettingsXmlAsItWas()
         {
-            Fixture.NewDir(StartTests.TickToday);
+            Fixture.NewDir();
             var form = new Form1();
             string before = File.ReadAllText("Settings.xml");
 

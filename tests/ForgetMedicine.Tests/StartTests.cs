@@ -9,8 +9,11 @@ namespace ForgetMedicine.Tests
 {
     public class StartTests
     {
-        /// <summary>A tick today keeps InitializeObject from adding today back on Tuesday to Saturday.</summary>
-        internal static void TickToday(XElement x) => x.Element(Fixture.TodayName + "AM").Value = "1";
+        /// <summary>Yesterday's grid column, Monday 0 to Sunday 6.</summary>
+        static int YesterdayIndex => (Fixture.TodayIndex + 6) % 7;
+
+        /// <summary>A tick yesterday keeps InitializeObject from adding yesterday back on Tuesday to Saturday.</summary>
+        static void TickYesterday(XElement x) => x.Element(Fixture.Days[(int)Fixture.Today.AddDays(-1).DayOfWeek] + "AM").Value = "1";
 
         [Fact]
         public void StartShowsTodayTheTwoWeeksAndTheRemainingDays()
@@ -19,7 +22,7 @@ namespace ForgetMedicine.Tests
             {
                 x.Element("TotalQuantity").Value = "10";
                 x.Element("CompDate").Value = Fixture.Today.AddDays(-3).ToString();
-                TickToday(x);
+                TickYesterday(x);
             });
 
             var form = new Form1();
@@ -29,7 +32,7 @@ namespace ForgetMedicine.Tests
             Assert.Equal("月", grid[0, 0].Value);
             Assert.Equal(Fixture.Monday.Day, grid[0, 1].Value);
             Assert.Equal(Fixture.Monday.AddDays(13).Day, grid[6, 3].Value);
-            Assert.Equal("☑朝の薬\r\n□昼の薬\r\n□夕の薬", grid[Fixture.TodayIndex, 2].Value);
+            Assert.Equal("☑朝の薬\r\n□昼の薬\r\n□夕の薬", grid[YesterdayIndex, 2].Value);
             Assert.Equal("□朝の薬\r\n□昼の薬\r\n□夕の薬", grid[0, 4].Value);
             Assert.Equal("7", form.quantityLabel.Text);
             Assert.Equal("7", Fixture.Saved("TotalQuantity"));
@@ -43,7 +46,7 @@ namespace ForgetMedicine.Tests
             {
                 x.Element("TotalQuantity").Value = "2";
                 x.Element("CompDate").Value = Fixture.Today.AddDays(-5).ToString();
-                TickToday(x);
+                TickYesterday(x);
             });
 
             Assert.Equal("0", new Form1().quantityLabel.Text);
@@ -66,11 +69,7 @@ namespace ForgetMedicine.Tests
         public void TheGridColoursTodayWeekendsHolidaysAndTheLastDay()
         {
             // The supply runs out on next week's Thursday; next week's Wednesday is a holiday.
-            Fixture.NewDir(x =>
-            {
-                x.Element("TotalQuantity").Value = (10 - Fixture.TodayIndex).ToString();
-                TickToday(x);
-            });
+            Fixture.NewDir(x => x.Element("TotalQuantity").Value = (10 - Fixture.TodayIndex).ToString());
 
             var grid = Fixture.Field<DataGridView>(new Form1(), "dataGridView1");
 

@@ -46,7 +46,7 @@ namespace ForgetMedicine.Tests
         }
 
         [Fact]
-        public void ADayWithoutTicksAddsOneDayBack()
+        public void AnUntickedYesterdayGoesBackOnceAndATickedOneIsTakenOff()
         {
             string dir = Fixture.NewDir(x =>
             {
@@ -55,6 +55,25 @@ namespace ForgetMedicine.Tests
             });
 
             Assert.Equal("10", Fixture.RunAt("2026-12-24", dir)[0]);
+            Assert.Equal("10", Fixture.RunAt("2026-12-24", dir)[0]);
+
+            Fixture.Edit(x => x.Element("ThuPM").Value = "1");
+            Assert.Equal("9", Fixture.RunAt("2026-12-25", dir)[0]);
+        }
+
+        [Fact]
+        public void AMondayStartAddsAnUntickedSundayBack()
+        {
+            // Last week's Monday is still ticked on disk when the Sunday result is applied.
+            string dir = Fixture.NewDir(x =>
+            {
+                x.Element("TotalQuantity").Value = "10";
+                x.Element("CompDate").Value = Fixture.Stamp(2026, 12, 20);
+                x.Element("WeekReset").Value = "1";
+                x.Element("MonAM").Value = "1";
+            });
+
+            Assert.Equal("10", Fixture.RunAt("2026-12-21", dir)[0]);
         }
 
         [Fact]
