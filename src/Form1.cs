@@ -64,6 +64,8 @@ namespace ForgetMedicine
             {
                 MessageBox.Show("設定ファイルが見つかりません。", "システムエラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 System.Windows.Forms.Application.Exit();
+                // Application.Exit does not stop this constructor before the message loop runs.
+                Environment.Exit(0);
 
             }
 

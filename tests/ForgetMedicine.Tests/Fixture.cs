@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Linq;
 
 namespace ForgetMedicine.Tests
@@ -109,10 +110,20 @@ namespace ForgetMedicine.Tests
 
         /// <summary>
         /// Run by RunAt: Form1 starts in the working directory; "update" then presses 更新. Prints
-        /// the remaining days before and after, and the end day.
+        /// the remaining days before and after, and the end day. A message box shown meanwhile is
+        /// closed, and its caption and text are printed first.
         /// </summary>
         static void Main(string[] args)
         {
+            var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form shown in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    Console.Write(shown.Text + ":" + Field<string>(shown, "msgbox_text") + "|");
+                    shown.Close();
+                }
+            };
             var form = new Form1();
             string before = form.quantityLabel.Text;
             if (args.Contains("update"))

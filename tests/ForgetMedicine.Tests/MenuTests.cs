@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -74,24 +73,10 @@ namespace ForgetMedicine.Tests
         [Fact]
         public void WithoutSettingsXmlTheProgramWarns()
         {
-            Fixture.NewDir();
+            string dir = Fixture.NewDir();
             File.Delete("Settings.xml");
-            string warning = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form shown in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    warning = shown.Text + ":" + Fixture.Field<string>(shown, "msgbox_text");
-                    shown.Close();
-                }
-            };
-            timer.Start();
 
-            Assert.Throws<FileNotFoundException>(() => new Form1());
-            timer.Stop();
-
-            Assert.Equal("システムエラー:設定ファイルが見つかりません。", warning);
+            Assert.Equal(new[] { "システムエラー:設定ファイルが見つかりません。", "" }, Fixture.RunAt("2026-12-24", dir));
         }
     }
 }
