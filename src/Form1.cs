@@ -26,7 +26,7 @@ namespace ForgetMedicine
         /// the template for next week's row.
         /// </summary>
         string[] memoSchdule = new string[8];
-        string evSchedule = "";
+        string evString = "";
 
         /// <summary>
         /// Set by MondayProcess on a Monday start when all of Sunday's slots were still 0.
@@ -463,7 +463,7 @@ namespace ForgetMedicine
 
             foreach (XElement elem in saveXml.Elements("EVName"))
             {
-                evSchedule = elem.Value;
+                evString = elem.Value;
 
             }
 
@@ -530,7 +530,7 @@ namespace ForgetMedicine
 
             foreach (XElement elem in saveXml.Elements("MonEV"))
             {
-                if (evSchedule == "")
+                if (evString == "")
                 {
                     elem.Value = "2";
                 }
@@ -563,7 +563,7 @@ namespace ForgetMedicine
             // ticked slot named "A" shows as "☑A".
             memoSchdule[0] = am + amString + "\r\n" +
             pm + pmString + "\r\n" +
-            ev + evSchedule;
+            ev + evString;
 
             // Only the block whose day number equals getWeek sets Checked, so the boxes show the
             // selected day. Enabled, by contrast, is overwritten by every day's block.
@@ -666,7 +666,7 @@ namespace ForgetMedicine
 
             foreach (XElement elem in saveXml.Elements("TueEV"))
             {
-                if (evSchedule == "")
+                if (evString == "")
                 {
                     elem.Value = "2";
                 }
@@ -696,7 +696,7 @@ namespace ForgetMedicine
 
             memoSchdule[1] = am + amString + "\r\n" +
             pm + pmString + "\r\n" +
-            ev + evSchedule;
+            ev + evString;
 
             if (getWeek == 2)
             {
@@ -797,7 +797,7 @@ namespace ForgetMedicine
 
             foreach (XElement elem in saveXml.Elements("WedEV"))
             {
-                if (evSchedule == "")
+                if (evString == "")
                 {
                     elem.Value = "2";
                 }
@@ -826,7 +826,7 @@ namespace ForgetMedicine
 
             memoSchdule[2] = am + amString + "\r\n" +
             pm + pmString + "\r\n" +
-            ev + evSchedule;
+            ev + evString;
 
             if (getWeek == 3)
             {
@@ -927,7 +927,7 @@ namespace ForgetMedicine
 
             foreach (XElement elem in saveXml.Elements("ThuEV"))
             {
-                if (evSchedule == "")
+                if (evString == "")
                 {
                     elem.Value = "2";
                 }
@@ -956,7 +956,7 @@ namespace ForgetMedicine
 
             memoSchdule[3] = am + amString + "\r\n" +
             pm + pmString + "\r\n" +
-            ev + evSchedule;
+            ev + evString;
 
             if (getWeek == 4)
             {
@@ -1055,7 +1055,7 @@ namespace ForgetMedicine
 
             foreach (XElement elem in saveXml.Elements("FriEV"))
             {
-                if (evSchedule == "")
+                if (evString == "")
                 {
                     elem.Value = "2";
                 }
@@ -1084,7 +1084,7 @@ namespace ForgetMedicine
 
             memoSchdule[4] = am + amString + "\r\n" +
             pm + pmString + "\r\n" +
-            ev + evSchedule;
+            ev + evString;
 
             if (getWeek == 5)
             {
@@ -1183,7 +1183,7 @@ namespace ForgetMedicine
 
             foreach (XElement elem in saveXml.Elements("SatEV"))
             {
-                if (evSchedule == "")
+                if (evString == "")
                 {
                     elem.Value = "2";
                 }
@@ -1212,7 +1212,7 @@ namespace ForgetMedicine
 
             memoSchdule[5] = am + amString + "\r\n" +
             pm + pmString + "\r\n" +
-            ev + evSchedule;
+            ev + evString;
 
             if (getWeek == 6)
             {
@@ -1314,7 +1314,7 @@ namespace ForgetMedicine
 
             foreach (XElement elem in saveXml.Elements("SunEV"))
             {
-                if (evSchedule == "")
+                if (evString == "")
                 {
                     elem.Value = "2";
                 }
@@ -1345,7 +1345,7 @@ namespace ForgetMedicine
             // memoSchdule[6].
             memoSchdule[6] = am + amString + "\r\n" +
             pm + pmString + "\r\n" +
-            ev + evSchedule;
+            ev + evString;
 
             if (getWeek == 0)
             {
@@ -1407,7 +1407,7 @@ namespace ForgetMedicine
                 pm = "□";
             }
 
-            if (evSchedule == "")
+            if (evString == "")
             {
                 ev = " ";
             }
@@ -1418,7 +1418,7 @@ namespace ForgetMedicine
 
             memoSchdule[7] = am + amString + "\r\n" +
             pm + pmString + "\r\n" +
-            ev + evSchedule;
+            ev + evString;
 
             // Persists the Monday clear, WeekReset, CompDate, TotalQuantity and any 2 markers in a
             // single write.
