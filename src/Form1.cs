@@ -1525,14 +1525,6 @@ namespace ForgetMedicine
             // 14:00 has todayIndex 2 and gives Monday 14:00.
             DateTime monday = today.AddDays(-todayIndex);
 
-            // This is the same Monday-based index as todayIndex, computed another way: Sunday
-            // gives -1, which is mapped to 6.
-            var todayIndex2 = (int)today.DayOfWeek-1;
-            if(todayIndex2<0)
-            {
-                todayIndex2 = 6;
-            }
-
 
             for (int i = 0; i < 7; i++)
             {
@@ -1555,7 +1547,7 @@ namespace ForgetMedicine
  
                 // Yellow marks today's column in the header and dose rows; later colour steps may
                 // overwrite it.
-                if (i == todayIndex2)
+                if (i == todayIndex)
                 {
                     dataGridView1.Rows[rowScheduleix].Cells[i].Style.BackColor = System.Drawing.Color.LightYellow;
                     dataGridView1.Rows[row1ix].Cells[i].Style.BackColor = System.Drawing.Color.LightYellow;
@@ -1589,15 +1581,6 @@ namespace ForgetMedicine
                     dataGridView1.Rows[row2ix].Cells[i].Style.BackColor = System.Drawing.Color.LightPink;
                 }
 
-
-                if (holidayDict.TryGetValue(date2, out string name))
-                {
-                    holidayOn2 = true;
-                }
-                else
-                {
-                    holidayOn2 = false;
-                }
 
                 dataGridView1.Rows[row3ix].Cells[i].Value = date2.Day;
 
